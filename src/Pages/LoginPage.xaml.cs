@@ -41,7 +41,7 @@ namespace UP_Session1_Torlera.Pages
 
         private void EnterLikeGuest_Click(object sender, RoutedEventArgs e)
         {
-
+            GlobalVariables.frame.Navigate(new ProductListPage());
         }
     }
 }
